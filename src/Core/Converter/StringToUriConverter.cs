@@ -6,12 +6,13 @@ namespace eldaRel.Core.Converter
 	public sealed class StringToUriConverter:IValueConverter
 	{
 		/// <summary>
-		/// The forward direction always yields null, so only ConvertBack produces a value.
+		/// A string that is an absolute URI becomes that Uri; anything else yields null.
 		/// </summary>
 		public object Convert(object value, Type targetType, object parameter, 
 			System.Globalization.CultureInfo culture)
 		{
-			return null;
+			Uri uri;
+			return Uri.TryCreate(value as string, UriKind.Absolute, out uri) ? uri : null;
 		}
 
 		public object ConvertBack(object value, Type targetType, object parameter,

@@ -1,0 +1,7 @@
+namespace eldaRel.MVVM.Dialog
+{
+	public interface ICanRequestDialog
+	{
+		IDialogService DialogService { get; }
+	}
+}
