@@ -95,7 +95,7 @@ namespace eldaRel.Core.Helper
 					var childFe = child as FrameworkElement;
 					if (childFe != null && childFe.Name == childName)
 					{
-						foundChild = (T) child;
+						foundChild = typedChild;
 						break;
 					}
 					
@@ -109,7 +109,7 @@ namespace eldaRel.Core.Helper
 					continue;
 				}
 				
-				foundChild = (T) child;
+				foundChild = typedChild;
 
 				break;
 			}//end for
